@@ -73,7 +73,7 @@ public class BallChargeColorScript : MonoBehaviour {
 	// RValue - chargedParticleSystem.enableEmission - false if the object is at 0 charge, true otherwise
 	public void ApplyHit () {
 		// If we're not using the ball charging, then just return without doing anything
-		if(GameStateScript.ballChargeModifier == GameStateScript.BallChargeModifier.None || GameStateScript.IsCampaignVictoryPattern())
+		if(GameStateScript.ballChargeModifier == GameStateScript.BallChargeModifier.Off || GameStateScript.IsCampaignVictoryPattern())
 			return;
 		
 		// hitsTaken is capped at hitsPerCharge; extra hits after full charge are ignored, so
@@ -115,7 +115,7 @@ public class BallChargeColorScript : MonoBehaviour {
 	//
 	// RValueReturn - true if hitsPerCharge = hitsTaken, false otherwise
 	public bool IsFullyCharged () {
-		if(GameStateScript.ballChargeModifier == GameStateScript.BallChargeModifier.None)
+		if(GameStateScript.ballChargeModifier == GameStateScript.BallChargeModifier.Off)
 			return false;
 		else
 			return hitsPerCharge == hitsTaken;

@@ -62,7 +62,7 @@ public class CollisionScorePointScript : MonoBehaviour {
 		if(_collision.collider.GetComponent<BallChargeColorScript>().GetCurrentChargePercentage() == 1)//if ball is fully charged
 		{
 			float chargeModifier = 1;
-			if(GameStateScript.ballChargeModifier != GameStateScript.BallChargeModifier.None)
+			if(GameStateScript.ballChargeModifier != GameStateScript.BallChargeModifier.Off)
 			{
 				switch(GameStateScript.platformChargeModifier)
 				{
@@ -146,7 +146,7 @@ public class CollisionScorePointScript : MonoBehaviour {
 		}
 
 		//Timer Bonus
-		if(GameStateScript.gameMode == GameStateScript.GameMode.Standard)
+		if(GameStateScript.gameMode == GameStateScript.GameMode.Campaign)
 		{
 			switch(GameStateScript.timerModifier)
 			{
@@ -200,7 +200,7 @@ public class CollisionScorePointScript : MonoBehaviour {
 		if(_collider.GetComponent<BallChargeColorScript>().GetCurrentChargePercentage() == 1)//if ball is fully charged
 		{
 			float chargeModifier = 1;
-			if(GameStateScript.ballChargeModifier != GameStateScript.BallChargeModifier.None)
+			if(GameStateScript.ballChargeModifier != GameStateScript.BallChargeModifier.Off)
 			{
 				switch(GameStateScript.platformChargeModifier)
 				{
@@ -276,7 +276,7 @@ public class CollisionScorePointScript : MonoBehaviour {
 		}
 
 		//Timer Bonus
-		if(GameStateScript.gameMode == GameStateScript.GameMode.Standard)
+		if(GameStateScript.gameMode == GameStateScript.GameMode.Campaign)
 		{
 			switch(GameStateScript.timerModifier)
 			{

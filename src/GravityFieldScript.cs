@@ -15,7 +15,7 @@ public class GravityFieldScript : MonoBehaviour {
 			case GameStateScript.GravityIntensityModifier.Low:
 				modifier = 0.5f;
 				break;
-			case GameStateScript.GravityIntensityModifier.Normal:
+			case GameStateScript.GravityIntensityModifier.Medium:
 				modifier = 1.0f;
 				break;
 			case GameStateScript.GravityIntensityModifier.High:

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameModes;
 
 public partial class LevelControllerScript : MonoBehaviour {
 	/// <summary>

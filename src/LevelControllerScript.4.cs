@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LevelControllerScript : MonoBehaviour
+public partial class LevelControllerScript : MonoBehaviour
 {
   private void SetFluxCampaignPattern(int _difficultyLevel)
   {

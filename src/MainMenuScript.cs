@@ -172,7 +172,7 @@ public class MainMenuScript : MonoBehaviour
 			case MenuState.MainMenu:
 				GUI.Label(new Rect(Screen.width*0.05f, Screen.height*0.90f, Screen.width*0.75f, Screen.height*0.1f), "Created by Alex Doe\nstudio.example\nalex@studio.example");
 				
-				if(GameStateScript.buildType == GameStateScript.BuildType.Full)
+				if(GameStateScript.buildType == GameStateScript.GameVersion.Full)
 				{
 					if (GUI.Button(new Rect(Screen.width/2f-(Screen.width*0.4f), Screen.height/2f, Screen.width*0.3333f, Screen.height*0.0977f), string.Empty, campaignGuiStyle))
 					{
