@@ -42,6 +42,14 @@ public sealed class Game : IDisposable
 		return screen;
 	}
 
+	/// <summary>Starts a level from the debug launcher (needs --debug-menu): campaign 0 is Balance.</summary>
+	public string Launch(int _campaign, int _pattern)
+	{
+		for (int i = 0; i < _pattern; i++)
+			Do("click " + (7 + 2 * _campaign));
+		return Do("click " + (1 + _campaign));
+	}
+
 	public static T Find<T>() where T : Component
 	{
 		return (T)UnityEngine.Object.FindObjectsOfType(typeof(T)).First();

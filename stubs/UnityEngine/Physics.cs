@@ -225,15 +225,20 @@ namespace UnityEngine
 					}
 				}
 			}
+			// As in Unity 4: a side that is disabled or deactivated ends its trigger contacts
+			// silently, and its collision contacts with an exit whose collider is null.
 			foreach (Tuple<Collider, Collider> pair in contacts)
 			{
 				if (touching.Contains(pair))
 					continue;
 				Collider a = pair.Item1, b = pair.Item2;
-				if (a.isTrigger || b.isTrigger)
+				bool aIsLive = live.Contains(a), bIsLive = live.Contains(b);
+				if (aIsLive && bIsLive && (a.isTrigger || b.isTrigger))
 					messages.Add(() => SendTrigger(a, b, "OnTriggerExit"));
-				else
+				else if (aIsLive && bIsLive)
 					messages.Add(() => SendCollision(a, b, "OnCollisionExit", Vector3.zero, Vector3.zero, Vector3.zero));
+				else if (!a.isTrigger && !b.isTrigger && (aIsLive || bIsLive))
+					messages.Add(() => Engine.SendToAll((aIsLive ? a : b).gameObject, "OnCollisionExit", new Collision()));
 			}
 			contacts = touching;
 			foreach (Action message in messages)

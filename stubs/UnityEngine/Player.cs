@@ -17,7 +17,7 @@ namespace UnityEngine
 		public static float time { get; internal set; }
 	}
 
-	public enum KeyCode { Escape, LeftArrow, RightArrow }
+	public enum KeyCode { Escape, LeftArrow, RightArrow, Mouse0, Mouse1 }
 
 	/// <summary>The host sets what is held; a press or release shows for the one frame after it.</summary>
 	public static class Input
@@ -37,9 +37,12 @@ namespace UnityEngine
 		public static bool GetMouseButtonDown(int _button) { return buttonsDown[_button]; }
 		public static bool GetMouseButtonUp(int _button) { return buttonsUp[_button]; }
 
+		/// <summary>Mouse0 and Mouse1 are the left and right mouse buttons.</summary>
 		public static void SetKey(KeyCode _key, bool _isHeld)
 		{
-			if (_isHeld && keysHeld.Add(_key))
+			if (_key == KeyCode.Mouse0 || _key == KeyCode.Mouse1)
+				SetMouseButton(_key - KeyCode.Mouse0, _isHeld);
+			else if (_isHeld && keysHeld.Add(_key))
 				keysDown.Add(_key);
 			else if (!_isHeld)
 				keysHeld.Remove(_key);
