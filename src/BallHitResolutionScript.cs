@@ -199,9 +199,6 @@ public class BallHitResolutionScript : MonoBehaviour {
 					break;
 			}
 			
-			// isDead is set here yet nothing shown clears it on this path, so the Update timers
-			// stop until a later spawn.
-			isDead = true;
 			cParticleSystem.enableEmission = true;
 			GameStateScript.UpdateScore(score);
 			
@@ -215,6 +212,7 @@ public class BallHitResolutionScript : MonoBehaviour {
 		}
 		else
 		{
+			isDead = true;
 			// Update longest life!
 			if(timeSinceLastDeath > GameStateScript.longestLife)
 				GameStateScript.longestLife = timeSinceLastDeath;

@@ -87,12 +87,12 @@ public partial class LevelControllerScript : MonoBehaviour
 	private bool isCampaignFinished;
 
 	/// <summary>
-	/// Fraction of the pattern time still left, 1 at the start and 0 at the end. It needs a nonzero
+	/// Fraction of the pattern time used up, 0 at the start and 1 at the end. It needs a nonzero
 	/// totalLevelTime, which the per-campaign pattern setters provide.
 	/// </summary>
 	public float GetLevelTimeCompletePercentage ()
 	{
-		return levelTimeRemaining / totalLevelTime;
+		return 1.0f - levelTimeRemaining / totalLevelTime;
 	}
 	
 	public bool GetIsCampaignFinished ()

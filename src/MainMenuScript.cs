@@ -129,6 +129,7 @@ public class MainMenuScript : MonoBehaviour
 				menuState = MenuState.MainMenu;
 				ShowTitleBar(true);
 				break;
+			case MenuState.Statistics:
 			case MenuState.HighScore:
 				buttonSound.Play();
 				menuState = MenuState.MainMenu;

@@ -82,9 +82,7 @@ public class ShakeScript : MonoBehaviour
 		{
 			if (isBackToOrigin == false)
 			{
-				// The snap writes world position while basePosition is local, so the two agree
-				// only when the parent has no offset.
-				cTransform.position = basePosition;
+				cTransform.localPosition = basePosition;
 				isBackToOrigin = true;
 			}
 			return;
