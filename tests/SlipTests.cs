@@ -15,7 +15,7 @@ public class SlipTests
 			for (int i = 0; i < charge.hitsPerCharge; i++)
 				charge.ApplyHit();
 			charge.transform.position = new Vector3(-6.5f, -7.45f, 0.5f);
-			game.Do("wait 2");
+			Assert.Contains("3D text: 300\n", game.Do("wait 2"));
 			Assert.Equal(0, GameStateScript.totalDeaths);
 			Assert.Equal(0, charge.hitsTaken);
 			game.Do("wait 2");
