@@ -50,6 +50,28 @@ public sealed class Game : IDisposable
 		return Do("click " + (1 + _campaign));
 	}
 
+	/// <summary>Clicks the minus or plus of the settings row whose name label is given.</summary>
+	public string ClickInRow(string _row, string _style)
+	{
+		Rect row = Engine.drawn.First(item => item.text == _row).rect;
+		int number = Engine.drawn.Where(item => item.isButton).ToList().FindIndex(item => item.style == _style && item.rect.y == row.y) + 1;
+		Assert.True(number > 0, _style + " is not drawn in " + _row);
+		return Do("click " + number);
+	}
+
+	/// <summary>The value a settings row shows, or null when the row is not drawn.</summary>
+	public static string Value(string _row)
+	{
+		GUI.Item name = Engine.drawn.FirstOrDefault(item => item.text == _row);
+		return name == null ? null : Engine.drawn.First(item => !item.isButton && item != name && item.rect.y == name.rect.y).text;
+	}
+
+	public static bool IsDrawn(string _row, string _style)
+	{
+		Rect row = Engine.drawn.First(item => item.text == _row).rect;
+		return Engine.drawn.Any(item => item.isButton && item.style == _style && item.rect.y == row.y);
+	}
+
 	public static T Find<T>() where T : Component
 	{
 		return (T)UnityEngine.Object.FindObjectsOfType(typeof(T)).First();
