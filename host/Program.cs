@@ -96,8 +96,7 @@ public class Program
 		List<GUI.Item> buttons = Engine.drawn.Where(item => item.isButton).ToList();
 		int number;
 		GUI.Item button = int.TryParse(_which, out number) ? buttons[number - 1] : buttons.First(item => item.text == _which || item.style == _which);
-		Input.mousePosition = new Vector3(button.rect.x + button.rect.width / 2f, UnityEngine.Screen.height - (button.rect.y + button.rect.height / 2f), 0f);
-		Input.SetMouseButton(0, true);
+		Press(new Vector3(button.rect.x + button.rect.width / 2f, UnityEngine.Screen.height - (button.rect.y + button.rect.height / 2f), 0f));
 		RunFrames(1);
 		Input.SetMouseButton(0, false);
 		RunFrames(2);
@@ -108,8 +107,7 @@ public class Program
 	{
 		if (_words[_at] == "mouse")
 		{
-			Input.mousePosition = new Vector3(Number(_words[_at + 1]), Number(_words[_at + 2]), 0f);
-			Input.SetMouseButton(0, true);
+			Press(new Vector3(Number(_words[_at + 1]), Number(_words[_at + 2]), 0f));
 			RunFrames(Frames(_seconds));
 			Input.SetMouseButton(0, false);
 		}
@@ -126,16 +124,23 @@ public class Program
 	void Drag(Vector3 _from, Vector3 _to, float _seconds)
 	{
 		int frames = Frames(_seconds);
-		Input.mousePosition = _from;
-		Input.SetMouseButton(0, true);
-		for (int i = 1; i <= frames && !Engine.quitRequested; i++)
+		Press(_from);
+		RunFrames(2);
+		for (int i = 1; i <= frames; i++)
 		{
-			RunFrames(1);
 			Input.mousePosition = Vector3.Lerp(_from, _to, i / (float)frames);
+			RunFrames(1);
 		}
-		RunFrames(1);
 		Input.SetMouseButton(0, false);
 		RunFrames(1);
+	}
+
+	/// <summary>The pointer rests a frame where it will press, as a real pointer arrives before it clicks.</summary>
+	void Press(Vector3 _at)
+	{
+		Input.mousePosition = _at;
+		RunFrames(1);
+		Input.SetMouseButton(0, true);
 	}
 
 	/// <summary>What the screen shows now: buttons, labels, visible 3D texts, sounds since the last command, scene, ball.</summary>
