@@ -24,11 +24,14 @@ public sealed class Game : IDisposable
 		Restart();
 	}
 
+	/// <summary>GameStateScript's static fields as the process started with them.</summary>
+	static readonly FieldInfo[] fields = typeof(GameStateScript).GetFields(BindingFlags.Static | BindingFlags.Public);
+	static readonly object[] initialValues = fields.Select(field => field.GetValue(null)).ToArray();
+
 	public void Restart()
 	{
-		foreach (FieldInfo field in typeof(GameStateScript).GetFields(BindingFlags.Static | BindingFlags.Public))
-			field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
-		typeof(GameStateScript).TypeInitializer.Invoke(null, null);
+		for (int i = 0; i < fields.Length; i++)
+			fields[i].SetValue(null, initialValues[i]);
 		host = new Program(flags.Contains("--debug-menu"), flags.Contains("--trial"));
 	}
 
