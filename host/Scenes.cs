@@ -298,13 +298,15 @@ public static class Scenes
 		return null;
 	}
 
-	/// <summary>A platform with a gravity field that pulls (strength below 0) or pushes in pulses.</summary>
+	/// <summary>A platform cube whose trigger field pulls (strength below 0) or pushes the ball in pulses.</summary>
 	static GameObject GravityPlatform(string _name, Color _color, float _strength)
 	{
 		GameObject root = Platform(_name, "Platform", _color);
-		GameObject field = Make("GravityField", "Untagged", root.transform, Vector3.zero, new Vector3(6f, 6f, 6f));
-		field.AddComponent<SphereCollider>().isTrigger = true;
-		GravityFieldScript gravityFieldScript = field.AddComponent<GravityFieldScript>();
+		GameObject piece = PlatformPiece(root);
+		SphereCollider field = piece.AddComponent<SphereCollider>();
+		field.isTrigger = true;
+		field.radius = 3f;
+		GravityFieldScript gravityFieldScript = piece.AddComponent<GravityFieldScript>();
 		gravityFieldScript.strength = _strength;
 		gravityFieldScript.pulsePeriod = 0.5f;
 		return root;

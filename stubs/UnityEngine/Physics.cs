@@ -27,9 +27,10 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Radius 0.5 times the largest scale.</summary>
+	/// <summary>The radius is scaled by the largest scale.</summary>
 	public sealed class SphereCollider : Collider
 	{
+		public float radius = 0.5f;
 	}
 
 	public struct ContactPoint
@@ -93,7 +94,7 @@ namespace UnityEngine
 			if (_collider is SphereCollider)
 			{
 				shape.isCircle = true;
-				shape.radius = 0.5f * Math.Max(Math.Abs(scale.x), Math.Max(Math.Abs(scale.y), Math.Abs(scale.z)));
+				shape.radius = ((SphereCollider)_collider).radius * Math.Max(Math.Abs(scale.x), Math.Max(Math.Abs(scale.y), Math.Abs(scale.z)));
 				return shape;
 			}
 			float angle = transform.rotation.zAngle * (float)Math.PI / 180f;
@@ -176,7 +177,7 @@ namespace UnityEngine
 			return body != null && !body.isKinematic;
 		}
 
-		/// <summary>One fixed step: bodies move, then every touching pair gets its message.</summary>
+		/// <summary>One fixed step: bodies move in the play plane, then every touching pair gets its message.</summary>
 		internal static void Simulate()
 		{
 			float step = Time.deltaTime;
@@ -185,7 +186,10 @@ namespace UnityEngine
 			{
 				Rigidbody body = gameObject.GetComponent<Rigidbody>();
 				if (body != null && !body.isKinematic && gameObject.activeInHierarchy)
+				{
+					body.velocity.z = 0f;
 					gameObject.transform.position += body.velocity * step;
+				}
 			}
 			foreach (Collider collider in Engine.colliders)
 			{
