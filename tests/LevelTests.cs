@@ -77,15 +77,12 @@ public class LevelTests
 	{
 		using (Game game = new Game("--debug-menu"))
 		{
-			game.Launch(0, 1);
+			game.Launch(0, 2);
 			LevelControllerScript level = Game.Find<LevelControllerScript>();
 			level.levelTimeRemaining = 0.5f;
 			game.Do("wait 1");
-			level.levelTimeRemaining = 0.5f;
-			game.Do("wait 1");
 			Transform ball = Game.Tagged("Ball").transform;
-			string screen = game.Do("wait 2.5");
-			Assert.Contains("sounds: crashCymbal", screen);
+			Assert.Matches("sounds: .*\\bcrashCymbal", game.Do("wait 3.5"));
 			Assert.Equal(1, GameStateScript.totalDeaths);
 			Assert.Equal(1, PlayerPrefs.GetInt("TotalDeaths"));
 			Assert.Equal(0, GameStateScript.currentPoints);

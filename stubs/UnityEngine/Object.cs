@@ -52,7 +52,7 @@ namespace UnityEngine
 
 		static GameObject CopyTree(GameObject _source, Transform _parent, Dictionary<Object, Object> _map)
 		{
-			GameObject copy = new GameObject(_source.name, true);
+			GameObject copy = new GameObject(_source.name);
 			copy.tag = _source.tag;
 			copy.activeSelf = _source.activeSelf;
 			_map[_source] = copy;
@@ -83,7 +83,7 @@ namespace UnityEngine
 				bool isEngineType = type.Assembly == typeof(Component).Assembly;
 				foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (field.IsNotSerialized || (!isEngineType && !field.IsPublic))
+					if ((field.Attributes & FieldAttributes.NotSerialized) != 0 || (!isEngineType && !field.IsPublic))
 						continue;
 					object value = field.GetValue(_from);
 					Object reference = value as Object;
@@ -106,9 +106,7 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 
-		public GameObject(string _name) : this(_name, false) { }
-
-		internal GameObject(string _name, bool _isCopy)
+		public GameObject(string _name)
 		{
 			name = _name;
 			activatedAt = Time.time;

@@ -196,6 +196,7 @@ namespace UnityEngine
 				if (collider.enabled && collider.gameObject.activeInHierarchy)
 					live.Add(collider);
 			}
+			HashSet<Collider> isLive = new HashSet<Collider>(live);
 			Shape[] shapes = live.ConvertAll(ShapeOf).ToArray();
 			HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
 			List<Action> messages = new List<Action>();
@@ -236,7 +237,7 @@ namespace UnityEngine
 				if (touching.Contains(pair))
 					continue;
 				Collider a = pair.Item1, b = pair.Item2;
-				bool aIsLive = live.Contains(a), bIsLive = live.Contains(b);
+				bool aIsLive = isLive.Contains(a), bIsLive = isLive.Contains(b);
 				if (aIsLive && bIsLive && (a.isTrigger || b.isTrigger))
 					messages.Add(() => SendTrigger(a, b, "OnTriggerExit"));
 				else if (aIsLive && bIsLive)
