@@ -954,9 +954,9 @@ public class MainMenuScript : MonoBehaviour
 					buttonSound.Play();
 					GameStateScript.musicVolume -= 0.1f;
 					// Volume moves in steps of 0.1 as a float, so repeated subtraction can leave a
-					// tiny residue above zero. Anything below 0.1 is snapped to exactly 0, which
-					// is what turns the music off and shows "Off".
-					if(GameStateScript.musicVolume < 0.1f)
+					// tiny residue above zero. Anything below half a step (0.05) is snapped to
+					// exactly 0, which is what turns the music off and shows "Off".
+					if(GameStateScript.musicVolume < 0.05f)
 					{
 						GameStateScript.musicVolume = 0;
 					}
@@ -1003,7 +1003,7 @@ public class MainMenuScript : MonoBehaviour
 				{
 					buttonSound.Play();
 					GameStateScript.soundfxVolume -= 0.1f;
-					if(GameStateScript.soundfxVolume < 0.1f)
+					if(GameStateScript.soundfxVolume < 0.05f)
 					{
 						GameStateScript.soundfxVolume = 0;
 					}

@@ -71,6 +71,32 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void VolumeMinusStepsTwoOneOffAndSavesATenthAtOne()
+	{
+		using (Game game = new Game())
+		{
+			game.Do("click settings");
+			string[] rows = { "Music volume", "SX volume" };
+			foreach (string row in rows)
+			{
+				while (Game.Value(row) != "2")
+					game.ClickInRow(row, "minus");
+				game.ClickInRow(row, "minus");
+				Assert.Equal("1", Game.Value(row));
+			}
+			game.Do("click back");
+			Assert.Equal(0.1f, PlayerPrefs.GetFloat("MusicVolume"), 3);
+			Assert.Equal(0.1f, PlayerPrefs.GetFloat("SoundFXVolume"), 3);
+			game.Do("click settings");
+			foreach (string row in rows)
+			{
+				game.ClickInRow(row, "minus");
+				Assert.Equal("Off", Game.Value(row));
+			}
+		}
+	}
+
+	[Fact]
 	public void TenPressesOfResetDeleteAllDataAndRestartTheMusic()
 	{
 		using (Game game = new Game())
