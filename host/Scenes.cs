@@ -165,7 +165,7 @@ public static class Scenes
 		Particles(Make("BallChargeParticleSystem", "BallChargeParticleSystem", ball.transform), ParticleIntensityModifierScript.ParticleSystemClassification.Ball);
 
 		Trigger<SphereCollider>("SpawnSafetyTrigger", "SpawnSafetyTrigger", new Vector3(3f, 3f, 1f)).AddComponent<SpawnSafetyTriggerScript>();
-		Trigger<BoxCollider>("Bounds", "Untagged", new Vector3(34f, 34f, 1f)).AddComponent<OutOfBoundsDespawnerScript>();
+		Trigger<BoxCollider>("Bounds", "Untagged", new Vector3(42f, 42f, 1f)).AddComponent<OutOfBoundsDespawnerScript>();
 		Trigger<BoxCollider>("PlayArea", "Untagged", new Vector3(16f, 16f, 1f)).AddComponent<FadeActivationScript>();
 		GameObject touchEmitter = Make("TouchEmitter", "Untagged", null);
 		touchEmitter.AddComponent<ParticleSystem>();

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -93,6 +94,41 @@ public class LevelTests
 			Assert.Contains(UnityEngine.Object.FindObjectsOfType(typeof(DeactivateParticleSystemScript)), explosion => explosion.name == "Explosion(Clone)");
 			Assert.Contains("sounds: reverseCrashCymbal", game.Do("wait 2"));
 			Assert.True(ball.renderer.enabled);
+		}
+	}
+
+	[Fact]
+	public void TheTopWallHoldsABallThatAPlatformCarriesUpUntilItsResolverCrushesIt()
+	{
+		using (Game game = new Game("--debug-menu"))
+		{
+			game.Launch(0, 1);
+			Transform ball = Game.Tagged("Ball").transform;
+			float lastAliveY = 0f;
+			for (int i = 0; i < 300 && GameStateScript.totalDeaths == 0; i++)
+			{
+				game.Do("wait 0.1");
+				if (!ball.collider.enabled)
+					continue;
+				Assert.InRange(ball.position.x, -7.51f, 7.51f);
+				Assert.InRange(ball.position.y, -7.51f, 7.51f);
+				lastAliveY = ball.position.y;
+			}
+			Assert.Equal(1, GameStateScript.totalDeaths);
+			Assert.InRange(lastAliveY, 7.4f, 7.51f);
+		}
+	}
+
+	[Fact]
+	public void ABallTouchingTwoRedWallsInOneStepDiesOnce()
+	{
+		using (Game game = new Game("--debug-menu"))
+		{
+			game.Launch(0, 2);
+			game.Do("wait 2.5");
+			Game.Tagged("Ball").transform.position = new Vector3(7.55f, 7.55f, 0.5f);
+			Assert.Equal(1, Regex.Matches(game.Do("wait 0.1"), "\\bcrashCymbal").Count);
+			Assert.Equal(1, GameStateScript.totalDeaths);
 		}
 	}
 

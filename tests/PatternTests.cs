@@ -187,6 +187,8 @@ public class PatternTests
 			Assert.True(wall.position.y > wallAt.y);
 			Assert.True(level.backgroundObject.transform.position.z > 5f);
 			Assert.Contains("scene 1", game.Do("wait 13.5"));
+			Assert.True(wall.gameObject.activeInHierarchy);
+			Assert.Equal(20f, wall.position.y, 2);
 			Assert.Contains("scene 0", game.Do("wait 0.6"));
 			game.Do("click campaign");
 			Assert.Equal("balanceCompleteActiveTexture", Game.Find<MainMenuScript>().balanceGuiStyle.normal.background.name);

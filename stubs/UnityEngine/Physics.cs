@@ -18,6 +18,8 @@ namespace UnityEngine
 	{
 		public bool isTrigger;
 		bool isEnabled = true;
+		/// <summary>Where the last physics step saw it.</summary>
+		internal Vector3 lastPosition;
 
 		public bool enabled { get { return isEnabled; } set { isEnabled = value; } }
 	}
@@ -191,42 +193,55 @@ namespace UnityEngine
 					gameObject.transform.position += body.velocity * step;
 				}
 			}
+			List<bool> isFixed = new List<bool>();
 			foreach (Collider collider in Engine.colliders)
 			{
-				if (collider.enabled && collider.gameObject.activeInHierarchy)
-					live.Add(collider);
+				if (!IsLive(collider))
+					continue;
+				live.Add(collider);
+				isFixed.Add(collider.rigidbody == null && collider.lastPosition == collider.transform.position);
+				collider.lastPosition = collider.transform.position;
 			}
 			HashSet<Collider> isLive = new HashSet<Collider>(live);
 			Shape[] shapes = live.ConvertAll(ShapeOf).ToArray();
 			HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
 			List<Action> messages = new List<Action>();
-			for (int i = 0; i < live.Count; i++)
+			// Pairs with a collider that has no Rigidbody and has not moved since the last step are
+			// resolved last, so a fixed wall holds a ball that a moving platform and its collision
+			// resolver push into it.
+			for (int pass = 0; pass < 2; pass++)
 			{
-				for (int j = i + 1; j < live.Count; j++)
+				for (int i = 0; i < live.Count; i++)
 				{
-					Collider a = live[i], b = live[j];
-					bool isTrigger = a.isTrigger || b.isTrigger;
-					if (!isTrigger && !IsDynamic(a) && !IsDynamic(b))
-						continue;
-					if ((shapes[i].center - shapes[j].center).magnitude > shapes[i].bound + shapes[j].bound + contactMargin)
-						continue;
-					Vector3 normal, point;
-					float depth = Depth(shapes[i], shapes[j], out normal, out point);
-					if (depth <= (isTrigger ? 0f : -contactMargin))
-						continue;
-					Tuple<Collider, Collider> pair = Tuple.Create(a, b);
-					touching.Add(pair);
-					bool isNew = !contacts.Contains(pair);
-					if (isTrigger)
+					for (int j = i + 1; j < live.Count; j++)
 					{
-						string message = isNew ? "OnTriggerEnter" : "OnTriggerStay";
-						messages.Add(() => SendTrigger(a, b, message));
-					}
-					else
-					{
-						Vector3 impact = Resolve(a, b, normal, Math.Max(depth, 0f));
-						string message = isNew ? "OnCollisionEnter" : "OnCollisionStay";
-						messages.Add(() => SendCollision(a, b, message, normal, point, impact));
+						Collider a = live[i], b = live[j];
+						bool isTrigger = a.isTrigger || b.isTrigger;
+						if ((isFixed[i] || isFixed[j]) != (pass == 1) || (!isTrigger && !IsDynamic(a) && !IsDynamic(b)))
+							continue;
+						if ((shapes[i].center - shapes[j].center).magnitude > shapes[i].bound + shapes[j].bound + contactMargin)
+							continue;
+						Vector3 normal, point;
+						float depth = Depth(shapes[i], shapes[j], out normal, out point);
+						if (depth <= (isTrigger ? 0f : -contactMargin))
+							continue;
+						Tuple<Collider, Collider> pair = Tuple.Create(a, b);
+						touching.Add(pair);
+						bool isNew = !contacts.Contains(pair);
+						if (isTrigger)
+						{
+							string message = isNew ? "OnTriggerEnter" : "OnTriggerStay";
+							messages.Add(() => SendTrigger(a, b, message));
+						}
+						else
+						{
+							// The contact is found where the bodies stood after moving; the push starts
+							// where the pushes before it in this step left them.
+							depth = Depth(ShapeOf(a), ShapeOf(b), out normal, out point);
+							Vector3 impact = Resolve(a, b, normal, Math.Max(depth, 0f));
+							string message = isNew ? "OnCollisionEnter" : "OnCollisionStay";
+							messages.Add(() => SendCollision(a, b, message, normal, point, impact));
+						}
 					}
 				}
 			}
@@ -243,7 +258,10 @@ namespace UnityEngine
 				else if (aIsLive && bIsLive)
 					messages.Add(() => SendCollision(a, b, "OnCollisionExit", Vector3.zero, Vector3.zero, Vector3.zero));
 				else if (!a.isTrigger && !b.isTrigger && (aIsLive || bIsLive))
-					messages.Add(() => Engine.SendToAll((aIsLive ? a : b).gameObject, "OnCollisionExit", new Collision()));
+				{
+					Collider side = aIsLive ? a : b;
+					messages.Add(() => { if (IsLive(side)) Engine.SendToAll(side.gameObject, "OnCollisionExit", new Collision()); });
+				}
 			}
 			contacts = touching;
 			foreach (Action message in messages)
@@ -273,14 +291,27 @@ namespace UnityEngine
 			return _normal * (-into * _body.mass);
 		}
 
+		static bool IsLive(Collider _collider)
+		{
+			return _collider.enabled && _collider.gameObject.activeInHierarchy;
+		}
+
+		/// <summary>
+		/// A collider that an earlier message of the step disabled or deactivated takes part in no
+		/// contact, so its pairs get no further message.
+		/// </summary>
 		static void SendTrigger(Collider a, Collider b, string _message)
 		{
+			if (!IsLive(a) || !IsLive(b))
+				return;
 			Engine.SendToAll(a.gameObject, _message, b);
 			Engine.SendToAll(b.gameObject, _message, a);
 		}
 
 		static void SendCollision(Collider a, Collider b, string _message, Vector3 _normal, Vector3 _point, Vector3 _impact)
 		{
+			if (!IsLive(a) || !IsLive(b))
+				return;
 			Engine.SendToAll(a.gameObject, _message, CollisionWith(b, _normal, _point, _impact));
 			Engine.SendToAll(b.gameObject, _message, CollisionWith(a, -_normal, _point, _impact));
 		}
