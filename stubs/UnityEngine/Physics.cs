@@ -337,7 +337,7 @@ namespace UnityEngine
 			float nearest = float.MaxValue;
 			foreach (Collider collider in Engine.colliders)
 			{
-				if (collider.isTrigger || !collider.enabled || !collider.gameObject.activeInHierarchy || Math.Abs(_ray.direction.z) < 1e-6f)
+				if (collider.isTrigger || !IsLive(collider) || Math.Abs(_ray.direction.z) < 1e-6f)
 					continue;
 				float distance = (collider.transform.position.z - _ray.origin.z) / _ray.direction.z;
 				Vector3 point = _ray.origin + _ray.direction * distance;
