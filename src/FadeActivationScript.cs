@@ -20,12 +20,12 @@ public class FadeActivationScript : MonoBehaviour {
 	void OnTriggerEnter(Collider _collider) {
 		if(fadeAll || _collider.tag == "Platform")
 		{
-			// With fadeAll, tags other than these two fall through and get nothing.
+			// With fadeAll, tags other than these two get no fade.
 			if(_collider.tag == "Platform" || _collider.tag == "DeathObject") {
 				_collider.GetComponent<ColorScript>().SetFade(ColorScript.FadeState.In);
 			}
 		}
-		else if(_collider.tag == "CollisionResolver") //activate collisionresolvers
+		if(_collider.tag == "CollisionResolver") //activate collisionresolvers
 		{
 			_collider.gameObject.active = true;
 		}

@@ -180,8 +180,8 @@ public class GameStateScript {
         {
             case LevelControllerScript.Campaign.Balance:
                 // The upper bound is one less than the campaign's victory pattern. For example,
-                // Balance stops at 13, so IncrementPattern can reach 14 at most, which is the
-                // index IsCampaignCompleted reads.
+                // Balance stops at 13, so IncrementPattern can reach 13 at most; the level's
+                // campaign-finished branch then steps to 14, the index IsCampaignCompleted reads.
                 if (GameStateScript.currentPattern < 13)
                 {
                     if (!_considerWhetherPatternIsUnlocked)

@@ -40,9 +40,6 @@ public partial class LevelControllerScript : MonoBehaviour
         SetSoundTriggerScript(platformWallRight, 1);
         SetSoundTriggerScript(platformWallTop, 1);
         SetSoundTriggerScript(platformWallBottom, 1);
-        // This gravity platform is spawned outside the Endurance guard, so it is created on every
-        // call to this level. In level 2 the same spawn sits inside the guard.
-        SpawnPlatform(PlatformObjects.PlatformObject.InwardGravityPlatform, new Vector3(0f, 0f, 0f), Vector3.one, Quaternion.identity, true);
         
         // Periodically spawn ice blocks and platforms
         platformBottomSpawner.active = true;
@@ -67,6 +64,7 @@ public partial class LevelControllerScript : MonoBehaviour
           // the level starts (2 seconds here) and the first track jump after 5 seconds.
           platformBottomSpawnScript.spawnTimer = platformBottomSpawnScript.spawnPeriod;
           platformBottomSpawnScript.spawnTrackTimer = platformBottomSpawnScript.spawnTrackPeriod;
+          SpawnPlatform(PlatformObjects.PlatformObject.InwardGravityPlatform, new Vector3(0f, 0f, 0f), Vector3.one, Quaternion.identity, true);
         }
         
         break;
@@ -107,7 +105,7 @@ public partial class LevelControllerScript : MonoBehaviour
         {
           platformBottomSpawnScript.spawnTrackTimer = platformBottomSpawnScript.spawnTrackPeriod;
           platformBottomSpawnScript.spawnTimer = platformBottomSpawnScript.spawnPeriod;
-          // Unlike level 1, this platform is placed only when the timers are primed, so later
+          // As in level 1, this platform is placed only when the timers are primed, so later
           // Endurance passes do not add duplicates.
           SpawnPlatform(PlatformObjects.PlatformObject.InwardGravityPlatform, new Vector3(0f, 0f, 0f), Vector3.one, Quaternion.identity, true);
         }

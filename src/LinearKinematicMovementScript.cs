@@ -17,6 +17,6 @@ public class LinearKinematicMovementScript : MonoBehaviour {
 	void FixedUpdate () {
 		// Distance scales with deltaTime, so speedModifier is in units per second. With speed 2
 		// and a 0.02 s step, the object moves 0.04 per step.
-		cTransform.Translate(cTransform.TransformDirection(direction)*speedModifier*Time.deltaTime);
+		cTransform.Translate(direction*speedModifier*Time.deltaTime);
 	}
 }

@@ -28,9 +28,9 @@ public class SelectionScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Mouse polling in FixedUpdate can miss a click that falls between physics steps.
+	/// Polls the mouse every rendered frame, so no click is missed between physics steps.
 	/// </summary>
-	void FixedUpdate()
+	void Update()
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
@@ -59,7 +59,7 @@ public class SelectionScript : MonoBehaviour
 			selectedObject = null;
 			selectedRigidBody = null;
 		}
-		// Updated every step so the next drag delta is measured from this step's pointer position.
+		// Updated every frame so the next drag delta is measured from this frame's pointer position.
 		lastMousePosition = Input.mousePosition;
 	}
 }

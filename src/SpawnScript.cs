@@ -53,8 +53,8 @@ public class SpawnScript : MonoBehaviour
 	//this is used mainly when the level reaches the tutorial level at the beginning of a campaign, so it wont interfere with the players input tutorial
     public void Clear()
     {
-        // With a zero period the timer is reset to zero every step, so an object is taken from the
-        // pool each fixed step and placed at the origin.
+        // Disabled, so FixedUpdate stops spawning; a zero period alone would spawn every step.
+        enabled = false;
         spawnPeriod = 0f;
         spawnTimer = 0f;
         startPoint = Vector3.zero;

@@ -151,7 +151,7 @@ public class Text3DScript : MonoBehaviour {
 
 		while(_timer > 0) {
 			_timer	-= Time.deltaTime;
-			cRenderer.material.color	= Color.Lerp(_transparentColor, _opaqueColor, _timer / (_fadePeriod / 2));
+			cRenderer.material.color	= Color.Lerp(_transparentColor, _opaqueColor, _timer / _fadePeriod);
 			yield return null;
 		}
 

@@ -164,6 +164,21 @@ public class PatternTests
 	}
 
 	[Fact]
+	public void AnEnduranceDeathReappliesFluxPatternOneWithoutAnotherGravityCube()
+	{
+		using (Game game = new Game("--debug-menu"))
+		{
+			GameStateScript.gameMode = GameStateScript.GameMode.Endurance;
+			game.Launch(3, 1);
+			Assert.Single(Active("InwardGravityPlatform"));
+			game.Do("wait 1");
+			Game.Tagged("Ball").GetComponent<BallHitResolutionScript>().Die();
+			game.Do("wait 0.1");
+			Assert.Single(Active("InwardGravityPlatform"));
+		}
+	}
+
+	[Fact]
 	public void ClearingTheLastPatternCompletesTheCampaignAndADeathThenEndsTheGame()
 	{
 		using (Game game = new Game())
