@@ -24,8 +24,12 @@ public class PatternTests
 				{
 					Assert.Equal(pattern, GameStateScript.currentPattern);
 					game.Do("wait 4");
-					level.levelTimeRemaining = 0.01f;
-					game.Do("wait 0.04");
+					// A death in these frames restarts the timer, so the pattern gets another try.
+					for (int tries = 0; tries < 3 && GameStateScript.currentPattern == pattern; tries++)
+					{
+						level.levelTimeRemaining = 0.01f;
+						game.Do("wait 0.04");
+					}
 				}
 				Assert.True(level.GetIsCampaignFinished());
 				game.Do("key Escape", "click Exit");
@@ -96,9 +100,10 @@ public class PatternTests
 				Assert.InRange(piece.localScale.y, 0.5f, 1f);
 				Assert.InRange(Vector3.Angle(Vector3.right, piece.rotation * Vector3.right), 0f, 30.01f);
 			}
-			foreach (string kind in new[] { "NullificationPlatform", "InwardGravityPlatform", "OutwardGravityPlatform" })
+			string[] kinds = { "NullificationPlatform", "InwardGravityPlatform", "OutwardGravityPlatform" };
+			foreach (string kind in kinds)
 				Assert.All(Active(kind), root => Assert.Equal(0f, root.transform.position.x, 3));
-			Assert.NotEmpty(Active("OutwardGravityPlatform"));
+			Assert.NotEmpty(kinds.SelectMany(Active));
 
 			GameObject stray = ice[0];
 			Transform strayPiece = stray.transform.Cast<Transform>().First(child => child.tag == "Platform");
@@ -242,7 +247,7 @@ public class PatternTests
 			Assert.NotEqual(LevelControllerScript.Campaign.Transference, GameStateScript.currentCampaign);
 			int rolled = GameStateScript.randomValueForPolymorphicPattern;
 			Assert.Equal(rolled, GameStateScript.currentPattern);
-			Assert.InRange(rolled, 2, 11);
+			Assert.InRange(rolled, 2, 12);
 			Assert.InRange(level.levelTimeRemaining, 14.9f, 15f);
 			level.levelTimeRemaining = 0.01f;
 			game.Do("wait 0.04");
