@@ -112,7 +112,7 @@ public class ColorScript : MonoBehaviour {
 		{
 			// No branch clears this flag, so after the timer passes zero the ratio turns negative
 			// and Lerp clamps it to defaultColor.
-			tempColor = Color.Lerp(defaultColor, hitColor, colorTransitionTimer/colorTransitionPeriod);;
+			tempColor = Color.Lerp(defaultColor, hitColor, colorTransitionTimer/colorTransitionPeriod);
 		}
 		else
 		{
@@ -272,11 +272,8 @@ public class ColorScript : MonoBehaviour {
 	{
 		float _fadePeriod = 1f;
 
-		Color _transparentColor = new Color();
-		Color _opaqueColor = new Color();
-
-		_transparentColor = cRenderer.material.color;
-		_opaqueColor = cRenderer.material.color;
+		Color _transparentColor = cRenderer.material.color;
+		Color _opaqueColor = cRenderer.material.color;
 
 		_transparentColor.a = 0;
 		_opaqueColor.a = 0.25f;

@@ -311,27 +311,27 @@ public class GameStateScript {
         {
             return true;
         }
-        int j = 0;
+        int i = 0;
         switch (currentCampaign)
         {
             case LevelControllerScript.Campaign.Balance:
-                j = 0;
+                i = 0;
                 break;
             case LevelControllerScript.Campaign.Perpetuity:
-                j = 1;
+                i = 1;
                 break;
             case LevelControllerScript.Campaign.Nullification:
-                j = 2;
+                i = 2;
                 break;
             case LevelControllerScript.Campaign.Flux:
-                j = 3;
+                i = 3;
                 break;
             case LevelControllerScript.Campaign.Transference:
-                j = 4;
+                i = 4;
                 break;
         }
-        // Unmapped campaigns leave j at 0, so they read Balance's table.
-        return unlockedPatterns[j, currentPattern];
+        // Unmapped campaigns leave i at 0, so they read Balance's table.
+        return unlockedPatterns[i, currentPattern];
     }
 
     public static void IncrementPattern() 
@@ -877,7 +877,6 @@ public class GameStateScript {
     public static void UpdateUnlockedPatterns()
     {        
         int i = 0;
-        bool didUnlockNewLevel = false;
         switch (currentCampaign)
         {
             case LevelControllerScript.Campaign.Balance:

@@ -780,7 +780,7 @@ public partial class LevelControllerScript : MonoBehaviour
     }
     
     // Apply the most recently determined time modifier
-    switch ((GameStateScript.TimerModifier)GameStateScript.timerModifier)
+    switch (GameStateScript.timerModifier)
     {
       case (GameStateScript.TimerModifier.Low):
       {

@@ -46,7 +46,7 @@ public partial class LevelControllerScript : MonoBehaviour {
                 platformBottomSpawnScript.spawnPeriod = 1.0f;
                 // Equal min and max heights fix the block height at 0.5. Only the width and
                 // rotation vary.
-                platformBottomSpawnScript.minHeight = 0.5f; ;
+                platformBottomSpawnScript.minHeight = 0.5f;
                 platformBottomSpawnScript.maxHeight = 0.5f;
                 // The spawn period modifier ranges from 0 to 0.5, added on top of the 1 second
                 // base period.
@@ -88,7 +88,7 @@ public partial class LevelControllerScript : MonoBehaviour {
                 platformBottomSpawnScript.minWidth = 2.0f;
                 platformBottomSpawnScript.maxWidth = 3.0f;
                 platformBottomSpawnScript.spawnPeriod = 1.0f;
-                platformBottomSpawnScript.minHeight = 0.5f; ;
+                platformBottomSpawnScript.minHeight = 0.5f;
                 platformBottomSpawnScript.maxHeight = 0.5f;
                 platformBottomSpawnScript.minSpawnPeriodModifier = 0.0f;
                 platformBottomSpawnScript.maxSpawnPeriodModifier = 0.5f;

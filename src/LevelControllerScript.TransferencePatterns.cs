@@ -248,14 +248,14 @@ public partial class LevelControllerScript : MonoBehaviour {
 				platformBottomSpawnScriptRight.spawnTimer = platformBottomSpawnScriptRight.spawnPeriod;
 				platformBottomSpawnScriptRight.spawnTrackTimer = platformBottomSpawnScriptRight.spawnTrackPeriod;
 				
-				// +-2 is simply -2. The bars placed below at x = ±3 and y = ±3 divide the field
-				// into a 3-by-3 grid. Each call's second position lies in the same cell as the
-				// next call's first position. The last call's second position (0, 2) shares the
-				// centre cell with the first call's first position (0, -2). So the nine wormholes
-				// form one loop through every cell: centre, bottom middle, top right, middle
-				// right, bottom right, top left, middle left, bottom left, top middle and back to
-				// centre. Moving one position across a bar breaks that loop.
-				SpawnWormhole(new Vector3(0, +-2, 0), new Vector3(0, -4, 0), true);
+				// The bars placed below at x = ±3 and y = ±3 divide the field into a 3-by-3 grid.
+				// Each call's second position lies in the same cell as the next call's first
+				// position. The last call's second position (0, 2) shares the centre cell with
+				// the first call's first position (0, -2). So the nine wormholes form one loop
+				// through every cell: centre, bottom middle, top right, middle right, bottom
+				// right, top left, middle left, bottom left, top middle and back to centre.
+				// Moving one position across a bar breaks that loop.
+				SpawnWormhole(new Vector3(0, -2, 0), new Vector3(0, -4, 0), true);
 				SpawnWormhole(new Vector3(0, -6, 0), new Vector3(4, 4, 0), true);
 				SpawnWormhole(new Vector3(6, 6, 0), new Vector3(4, 0, 0), true);
 				SpawnWormhole(new Vector3(6, 0, 0), new Vector3(4, -4, 0), true);
@@ -389,9 +389,8 @@ public partial class LevelControllerScript : MonoBehaviour {
 				platformLeftSpawnScriptBottom.spawnTrackTimer = platformLeftSpawnScriptBottom.spawnTrackPeriod;
 				
 				SpawnWormhole(new Vector3(-5, 5, 0), new Vector3(5, 5, 0), true);
-				// -0 is the same as 0. Each wormhole joins a left position to the right position
-				// at the same height.
-				SpawnWormhole(new Vector3(-3, 0, 0), new Vector3(3, -0, 0), true);
+				// Each wormhole joins a left position to the right position at the same height.
+				SpawnWormhole(new Vector3(-3, 0, 0), new Vector3(3, 0, 0), true);
 				SpawnWormhole(new Vector3(-5, -5, 0), new Vector3(5, -5, 0), true);
 				
 				// Four short shelves near the corners and two longer ones at y = ±2, all 0.5

@@ -526,21 +526,21 @@ public partial class LevelControllerScript : MonoBehaviour
 			}
 
 			//display pattern complete text
-			Transform ballTransform1 = ballObject.transform;
+			Transform enduranceBallTransform = ballObject.transform;
 			// An endurance round is worth 100, plus up to 50 each for gravity and timer, plus 5
 			// per intensity level. Platform speed does not count here. For example, High, High and
 			// intensity 4 give 320.
-			int newPoints1 = 100;
+			int endurancePoints = 100;
 			
 			switch (GameStateScript.gravityIntensityModifier)
 			{
 			case GameStateScript.GravityIntensityModifier.Low:
 				break;
 			case GameStateScript.GravityIntensityModifier.Medium:
-				newPoints1 += 25;
+				endurancePoints += 25;
 				break;
 			case GameStateScript.GravityIntensityModifier.High:
-				newPoints1 += 50;
+				endurancePoints += 50;
 				break;
 			}
 			
@@ -549,31 +549,31 @@ public partial class LevelControllerScript : MonoBehaviour
 			case GameStateScript.TimerModifier.Low:
 				break;
 			case GameStateScript.TimerModifier.Medium:
-				newPoints1 += 25;
+				endurancePoints += 25;
 				break;
 			case GameStateScript.TimerModifier.High:
-				newPoints1 += 50;
+				endurancePoints += 50;
 				break;
 			}
 
 			// This uses the intensity in effect before IntensifyCurrentPattern below.
-			newPoints1 += patternIntensity * 5;
+			endurancePoints += patternIntensity * 5;
 			
-			GameStateScript.UpdateScore (newPoints1);
+			GameStateScript.UpdateScore (endurancePoints);
 
 			IntensifyCurrentPattern ();
 			// The countdown restarts from the full pattern time after each intensify, so endurance
 			// never ends on its own.
 			levelTimeRemaining = totalLevelTime;
 			
-			GameObject score3DText1 = scorePoint3DTextPool.GetNextObject ();
-			score3DText1.transform.position = new Vector3 (ballTransform1.position.x,
-			                                              ballTransform1.position.y,
-			                                              -1.5f);
-			Text3DScript score3DTextScript1 = score3DText1.GetComponent <Text3DScript> ();
-			score3DTextScript1.SetText (newPoints1.ToString ());
-			score3DTextScript1.active = true;
-			score3DTextScript1.FadeInOutText ();
+			GameObject enduranceScore3DText = scorePoint3DTextPool.GetNextObject ();
+			enduranceScore3DText.transform.position = new Vector3 (enduranceBallTransform.position.x,
+			                                                       enduranceBallTransform.position.y,
+			                                                       -1.5f);
+			Text3DScript enduranceScore3DTextScript = enduranceScore3DText.GetComponent <Text3DScript> ();
+			enduranceScore3DTextScript.SetText (endurancePoints.ToString ());
+			enduranceScore3DTextScript.active = true;
+			enduranceScore3DTextScript.FadeInOutText ();
 			
 			//update notification text
 			notificationTextScript.SetText ("Pattern intensifying!");
@@ -863,23 +863,21 @@ public partial class LevelControllerScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// isPlaying is constant, so false resumes and true pauses. Tracks with zero volume are never
-	/// touched, which matches SetPattern never starting them.
+	/// False resumes and true pauses. Tracks with zero volume are never touched, which matches
+	/// SetPattern never starting them.
 	/// </summary>
 	public void PauseMusic (bool _isPaused)
 	{
-		bool isPlaying = true;
-		
 		switch (campaignState)
 		{
 		case Campaign.Balance:
 			if (balanceMusic.volume != 0.0f)
 			{
-				if (_isPaused == !isPlaying)
+				if (!_isPaused)
 				{
 					balanceMusic.Play ();
 				}
-				else if (_isPaused == isPlaying)
+				else
 				{
 					balanceMusic.Pause ();
 				}
@@ -888,11 +886,11 @@ public partial class LevelControllerScript : MonoBehaviour
 		case Campaign.Perpetuity:
 			if (perpetuityMusic.volume != 0.0f)
 			{
-				if (_isPaused == !isPlaying)
+				if (!_isPaused)
 				{
 					perpetuityMusic.Play ();
 				}
-				else if (_isPaused == isPlaying)
+				else
 				{
 					perpetuityMusic.Pause ();
 				}
@@ -901,11 +899,11 @@ public partial class LevelControllerScript : MonoBehaviour
 		case Campaign.Nullification:
 			if (nullificationMusic.volume != 0.0f)
 			{
-				if (_isPaused == !isPlaying)
+				if (!_isPaused)
 				{
 					nullificationMusic.Play ();
 				}
-				else if (_isPaused == isPlaying)
+				else
 				{
 					nullificationMusic.Pause ();
 				}
@@ -914,11 +912,11 @@ public partial class LevelControllerScript : MonoBehaviour
 		case Campaign.Flux:
 			if (fluxMusic.volume != 0.0f)
 			{
-				if (_isPaused == !isPlaying)
+				if (!_isPaused)
 				{
 					fluxMusic.Play ();
 				}
-				else if (_isPaused == isPlaying)
+				else
 				{
 					fluxMusic.Pause ();
 				}
@@ -927,11 +925,11 @@ public partial class LevelControllerScript : MonoBehaviour
 		case Campaign.Transference:
 			if (transferenceMusic.volume != 0.0f)
 			{
-				if (_isPaused == !isPlaying)
+				if (!_isPaused)
 				{
 					transferenceMusic.Play ();
 				}
-				else if (_isPaused == isPlaying)
+				else
 				{
 					transferenceMusic.Pause ();
 				}

@@ -51,15 +51,15 @@ public class ObjectPoolScript : MonoBehaviour
 			index = 0;
 		}
 		
-		int x = index;
+		int slot = index;
 		index++;
 		// With poolSize 0 the array is empty, and indexing it here throws.
-		pool[x].gameObject.active = true;
-		foreach (Transform child in pool[x].gameObject.transform) 
+		pool[slot].gameObject.active = true;
+		foreach (Transform child in pool[slot].gameObject.transform) 
 		{
 			child.gameObject.active = true;	
 		}
-		return pool[x];
+		return pool[slot];
 
 	}
 
@@ -76,16 +76,16 @@ public class ObjectPoolScript : MonoBehaviour
 			index = 0;
 		}
 		
-		int x = index;
+		int slot = index;
 		index++;
 		// Passing false advances the ring while still returning an inactive object, so the caller
 		// can set it up before showing it.
-		pool[x].gameObject.active = _activate;
-		foreach (Transform child in pool[x].gameObject.transform) 
+		pool[slot].gameObject.active = _activate;
+		foreach (Transform child in pool[slot].gameObject.transform) 
 		{
 			child.gameObject.active = _activate;	
 		}
-		return pool[x];
+		return pool[slot];
 		
 	}
 
